@@ -1,0 +1,1 @@
+UnityEngine.SceneManagement.SceneManager.LoadScene(0);
