@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine (UnityEngine, UnityEngine.UI, UnityEngine.SceneManagement): only what the game calls.
+// Stand-in for the Unity engine and its UI and SceneManagement: only what the game and the host call.
 using System;
 using System.Collections.Generic;
 
@@ -54,13 +54,7 @@ namespace UnityEngine
 			return c;
 		}
 
-		public T GetComponent<T>()
-		{
-			foreach (var c in parts)
-				if (c is T t)
-					return t;
-			return default;
-		}
+		public T GetComponent<T>() => (T)(object)parts.Find(c => c is T);
 
 		public void SetActive(bool value) { activeSelf = value; }
 		public bool CompareTag(string t) => tag == t;
@@ -75,14 +69,14 @@ namespace UnityEngine
 
 	public class Behaviour : Component
 	{
-		bool on = true;
-		public bool enabled {
-			get => on;
-			set {
-				if (on != value)
-					Console.WriteLine(gameObject.name + (value ? " shown" : " hidden"));
-				on = value;
-			}
+		string state = " shown";
+		public bool enabled { get => state == " shown"; set => Say(ref state, value ? " shown" : " hidden"); }
+
+		protected void Say(ref string last, string line)
+		{
+			if (last != line)
+				Console.WriteLine(gameObject.name + line);
+			last = line;
 		}
 	}
 
@@ -120,27 +114,14 @@ namespace UnityEngine
 	public class Animation : Behaviour
 	{
 		string clip;
-
-		public void Play(string animation)
-		{
-			if (clip != animation)
-				Console.WriteLine(gameObject.name + " animation: " + animation);
-			clip = animation;
-		}
-
-		public bool IsPlaying(string animation) => clip == animation;
+		public void Play(string animation) => Say(ref clip, " animation: " + animation);
+		public bool IsPlaying(string animation) => clip == " animation: " + animation;
 	}
 
 	public class Animator : Behaviour
 	{
 		string trigger;
-
-		public void SetTrigger(string name)
-		{
-			if (trigger != name)
-				Console.WriteLine(gameObject.name + " animator: " + name);
-			trigger = name;
-		}
+		public void SetTrigger(string name) => Say(ref trigger, " animator: " + name);
 	}
 
 	public struct RaycastHit
@@ -152,9 +133,8 @@ namespace UnityEngine
 	{
 		public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hit)
 		{
-			hit = new RaycastHit();
-			hit.distance = origin.y / -direction.y;
-			return direction.y < 0 && origin.y >= 0;
+			hit = new RaycastHit { distance = origin.y / -direction.y };
+			return direction.y < 0;
 		}
 	}
 
@@ -210,14 +190,7 @@ namespace UnityEngine.UI
 
 	public class Text : Behaviour
 	{
-		string value = "";
-		public string text {
-			get => value;
-			set {
-				if (this.value != value)
-					Console.WriteLine(gameObject.name + ": " + value);
-				this.value = value;
-			}
-		}
+		string shown = ": ";
+		public string text { set => Say(ref shown, ": " + value); }
 	}
 }
