@@ -19,7 +19,6 @@ public class CatUserControll : MonoBehaviour {
     void Start () {
         
         count = 0;
-        PlayerPrefs.SetInt("Count", count);
 
         anim = GetComponent<Animation>();
 	    rb = GetComponent<Rigidbody>();

@@ -60,7 +60,7 @@ public class Score : MonoBehaviour
 			}
 		}
 		if (coun.count >= winCoin) {
-			PlayerPrefs.SetInt ("Count", coun.count);
+			PlayerPrefs.SetInt ("Count", Mathf.Max (coun.count, PlayerPrefs.GetInt ("Count")));
 
 			winText.text = "Y o u   W i n !";
 			anim.SetTrigger ("WinText");
