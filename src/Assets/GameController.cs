@@ -20,17 +20,17 @@ public class GameController : MonoBehaviour
 
 	void Spawn()
 	{
-		bool visited = false;
-		int b = 0;
-		while (!visited) {
-			b = Random.Range (0, spawnPoints.Length);
-			if (!coinsPos [b]) {
-				visited = true;
-				coinsPos [b] = true;
+		bool found = false;
+		int index = 0;
+		while (!found) {
+			index = Random.Range (0, spawnPoints.Length);
+			if (!coinsPos [index]) {
+				found = true;
+				coinsPos [index] = true;
 			}
 		}
 
-			Instantiate(Coins, spawnPoints[b].position, spawnPoints[b].rotation);
+			Instantiate(Coins, spawnPoints[index].position, spawnPoints[index].rotation);
 
 	}
 }
